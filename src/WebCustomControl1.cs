@@ -159,16 +159,15 @@ namespace WebParameterListControl
             return strTemp;
         }
         /// <summary>
-        /// Strips the dots out of a parameter code so it can serve as an HTML id prefix. The split
-        /// makes at most 5 pieces, so only the first four dots are removed. For example, "a.b.c"
-        /// becomes "abc", while "a.b.c.d.e.f" becomes "abcde.f".
+        /// Strips the dots out of a parameter code so it can serve as an HTML id prefix. Every dot
+        /// is removed. For example, "a.b.c" becomes "abc", and "a.b.c.d.e.f" becomes "abcdef".
         /// </summary>
         private static string dealID(string paramCode)
         {
             string outString = "";
             string s = ".";
             char[] delimiter = s.ToCharArray();
-            string[] split = paramCode.Split(delimiter, 5);
+            string[] split = paramCode.Split(delimiter);
             foreach (string item in split)
             {
                 outString += item;
@@ -241,7 +240,6 @@ namespace WebParameterListControl
                 strTemp += dealRef(dealID(param.ParamCode.ToLower()) + "_RefEdit", (Convert.ToInt32(param.DataType) == 3 ? 2 : 0).ToString());
                 strTemp += "</td>";
             }
-            strTemp += "</td>";
             strTemp = strTemp + "<td id=\"" + dealID(param.ParamCode.ToLower()) + "_id4\"  width=100 class=\"CommonText\">";
             // Only the exact string "1" counts as key data, the same test that dealCritic uses.
             if (param.UseCritic == "1")
@@ -450,7 +448,7 @@ namespace WebParameterListControl
             // comma.
             strXML += "<param name=\"BadStr\" value=\"&lt;&gt;'&quot;|&amp;,\">";
             strXML += "<param name=\"BadStrEx\" value>";
-            strXML += "<param name=\"BadStrException\" value\">";
+            strXML += "<param name=\"BadStrException\" value>";
             strXML += "<param name=\"BorderStyle\" value=\"0\">";
             strXML += "<param name=\"BottomLine\" value=\"0\">";
             strXML += "<param name=\"DateFormatStr\" value=\"YYYY-MM-DD\">";
