@@ -399,7 +399,7 @@ namespace WebParameterListControl
             }
             if (param.Reftype.RefID != "")
             {
-                strJS = strJS + "document.getElementById(\"" + dealID(param.ParamCode.ToLower()) + "_id\").init(null,document.url+?refid=\"" + dealID(param.ParamCode.ToLower()) + "\",true,\"\");";
+                strJS = strJS + "document.getElementById(\"" + dealID(param.ParamCode.ToLower()) + "_id\").init(null,document.url+\"?refid=" + dealID(param.ParamCode.ToLower()) + "\",true,\"\");";
             }
             // selID must start as an empty string on the page, so that the first click has no
             // previous row to restore.
@@ -425,8 +425,8 @@ namespace WebParameterListControl
             strFSZ = strFSZ + "var keys = document.getElementById(\"" + dealID(param.Children.ChConn.UpParam) + "_id\").value;";
             strFSZ += "if(keys ==\"\")alert(\"请先输入方式字\");";
             strFSZ += "else{";
-            strFSZ += "var strXML = GetFSZHandler(" + param.Children.ChConn.UpParam + ",keys)";
-            strFSZ += "AddRows(\"paramList\",dealID(param.ParamCode.ToLower())+\"_id\",strXML)";
+            strFSZ += "var strXML = GetFSZHandler(\"" + param.Children.ChConn.UpParam + "\",keys);";
+            strFSZ += "AddRows(\"paramList\",\"" + dealID(param.ParamCode.ToLower()) + "_id\",strXML);";
             strFSZ += "}";
             return strFSZ;
         }
