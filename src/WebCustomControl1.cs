@@ -265,32 +265,32 @@ namespace WebParameterListControl
         private ArrayList dealSimXML(string strXML)
         {
             ArrayList paramList = new ArrayList();
-            XmlDocument xd1 = new XmlDocument();
+            XmlDocument xmlDoc = new XmlDocument();
             // With no resolver, external entities and DTDs are not fetched while loading.
-            xd1.XmlResolver = null;
-            xd1.LoadXml(strXML);
-            XmlElement root2 = xd1.DocumentElement;
+            xmlDoc.XmlResolver = null;
+            xmlDoc.LoadXml(strXML);
+            XmlElement root = xmlDoc.DocumentElement;
             // A root with no children gives an empty list, and Render then writes a header with no
             // rows.
-            int lenDetail2 = root2.ChildNodes.Count;
-            for (int i = 0; i < lenDetail2; i++)
+            int paramCount = root.ChildNodes.Count;
+            for (int i = 0; i < paramCount; i++)
             {
                 Parameter param = new Parameter();
                 // Every child of the root is cast to an element. Comments or whitespace nodes
                 // among them would make this cast throw.
-                XmlElement ParamEle2 = (XmlElement)root2.ChildNodes[i];
+                XmlElement paramElement = (XmlElement)root.ChildNodes[i];
 
-                XmlElement BasicElment2 = (XmlElement)ParamEle2.ChildNodes[0];
-                param.ParamCode = BasicElment2.ChildNodes[0].Attributes[0].Value;
-                param.Order = BasicElment2.ChildNodes[1].Attributes[0].Value;
-                param.DataType = BasicElment2.ChildNodes[1].Attributes[1].Value;
-                param.UseCritic = BasicElment2.ChildNodes[2].InnerText;
+                XmlElement basicElement = (XmlElement)paramElement.ChildNodes[0];
+                param.ParamCode = basicElement.ChildNodes[0].Attributes[0].Value;
+                param.Order = basicElement.ChildNodes[1].Attributes[0].Value;
+                param.DataType = basicElement.ChildNodes[1].Attributes[1].Value;
+                param.UseCritic = basicElement.ChildNodes[2].InnerText;
                 // The test looks for a child element named refid, but the value is read from child
                 // 1 by position. A refid must therefore be the second child of the parameter
                 // element.
-                if (ParamEle2.SelectSingleNode("refid") != null)
+                if (paramElement.SelectSingleNode("refid") != null)
                 {
-                    param.Reftype.RefID = ParamEle2.ChildNodes[1].Attributes[0].Value;
+                    param.Reftype.RefID = paramElement.ChildNodes[1].Attributes[0].Value;
                 }
                 paramList.Add(param);
             }
@@ -316,65 +316,65 @@ namespace WebParameterListControl
         private ArrayList dealXML(string strXML)
         {
             ArrayList paramList = new ArrayList();
-            XmlDocument xd1 = new XmlDocument();
-            xd1.XmlResolver = null;
-            xd1.LoadXml(strXML);
-            XmlElement root2 = xd1.DocumentElement;
-            int lenDetail2 = root2.ChildNodes.Count;
-            for (int i = 0; i < lenDetail2; i++)
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.XmlResolver = null;
+            xmlDoc.LoadXml(strXML);
+            XmlElement root = xmlDoc.DocumentElement;
+            int paramCount = root.ChildNodes.Count;
+            for (int i = 0; i < paramCount; i++)
             {
                 Parameter param = new Parameter();
-                XmlElement ParamEle2 = (XmlElement)root2.ChildNodes[i];
+                XmlElement paramElement = (XmlElement)root.ChildNodes[i];
 
-                XmlElement BasicElment2 = (XmlElement)ParamEle2.ChildNodes[0];
-                param.ParamCode = BasicElment2.ChildNodes[0].Attributes[0].Value;
-                param.Order = BasicElment2.ChildNodes[1].Attributes[0].Value;
-                param.DataType = BasicElment2.ChildNodes[2].Attributes[0].Value;
-                param.Optional = BasicElment2.ChildNodes[3].Attributes[0].Value;
-                param.ParamName = BasicElment2.ChildNodes[4].Attributes[0].Value;
-                param.ParamDes = BasicElment2.ChildNodes[5].Attributes[0].Value;
+                XmlElement basicElement = (XmlElement)paramElement.ChildNodes[0];
+                param.ParamCode = basicElement.ChildNodes[0].Attributes[0].Value;
+                param.Order = basicElement.ChildNodes[1].Attributes[0].Value;
+                param.DataType = basicElement.ChildNodes[2].Attributes[0].Value;
+                param.Optional = basicElement.ChildNodes[3].Attributes[0].Value;
+                param.ParamName = basicElement.ChildNodes[4].Attributes[0].Value;
+                param.ParamDes = basicElement.ChildNodes[5].Attributes[0].Value;
 
-                XmlElement ParentElment2 = (XmlElement)ParamEle2.ChildNodes[1];
-                param.Parents.PBizType.TypeName = ParentElment2.ChildNodes[0].Attributes[0].Value;
+                XmlElement parentElement = (XmlElement)paramElement.ChildNodes[1];
+                param.Parents.PBizType.TypeName = parentElement.ChildNodes[0].Attributes[0].Value;
 
 
                 // When a refid node is present, the children element moves from position 1 to
                 // position 2.
-                if (ParamEle2.SelectSingleNode("refid") != null)
+                if (paramElement.SelectSingleNode("refid") != null)
                 {
-                    param.Reftype.RefID = ParamEle2.ChildNodes[1].Attributes[0].Value;
+                    param.Reftype.RefID = paramElement.ChildNodes[1].Attributes[0].Value;
 
-                    XmlElement ChildElment2 = (XmlElement)ParamEle2.ChildNodes[2];
+                    XmlElement childElement = (XmlElement)paramElement.ChildNodes[2];
                     // Once a children element has any child nodes, it must have at least two,
                     // because child 1 is indexed without a count check.
-                    if (ChildElment2.ChildNodes.Count != 0)
+                    if (childElement.ChildNodes.Count != 0)
                     {
-                        if (ChildElment2.ChildNodes[0].Attributes.Count != 0)
+                        if (childElement.ChildNodes[0].Attributes.Count != 0)
                         {
-                            param.Children.ChOption.Optionorder = ChildElment2.ChildNodes[0].Attributes[0].Value;
-                            param.Children.ChOption.Optionvalue = ChildElment2.ChildNodes[0].Attributes[1].Value;
+                            param.Children.ChOption.Optionorder = childElement.ChildNodes[0].Attributes[0].Value;
+                            param.Children.ChOption.Optionvalue = childElement.ChildNodes[0].Attributes[1].Value;
                         }
-                        if (ChildElment2.ChildNodes[1].Attributes.Count != 0)
+                        if (childElement.ChildNodes[1].Attributes.Count != 0)
                         {
-                            param.Children.ChConn.UpParam = ChildElment2.ChildNodes[1].Attributes[0].Value;
-                            param.Children.ChConn.ConnTypeHandler = ChildElment2.ChildNodes[1].Attributes[1].Value;
+                            param.Children.ChConn.UpParam = childElement.ChildNodes[1].Attributes[0].Value;
+                            param.Children.ChConn.ConnTypeHandler = childElement.ChildNodes[1].Attributes[1].Value;
                         }
                     }
                 }
                 else
                 {
-                    XmlElement ChildElment2 = (XmlElement)ParamEle2.ChildNodes[1];
-                    if (ChildElment2.ChildNodes.Count != 0)
+                    XmlElement childElement = (XmlElement)paramElement.ChildNodes[1];
+                    if (childElement.ChildNodes.Count != 0)
                     {
-                        if (ChildElment2.ChildNodes[0].Attributes.Count != 0)
+                        if (childElement.ChildNodes[0].Attributes.Count != 0)
                         {
-                            param.Children.ChOption.Optionorder = ChildElment2.ChildNodes[0].Attributes[0].Value;
-                            param.Children.ChOption.Optionvalue = ChildElment2.ChildNodes[0].Attributes[1].Value;
+                            param.Children.ChOption.Optionorder = childElement.ChildNodes[0].Attributes[0].Value;
+                            param.Children.ChOption.Optionvalue = childElement.ChildNodes[0].Attributes[1].Value;
                         }
-                        if (ChildElment2.ChildNodes[1].Attributes.Count != 0)
+                        if (childElement.ChildNodes[1].Attributes.Count != 0)
                         {
-                            param.Children.ChConn.UpParam = ChildElment2.ChildNodes[1].Attributes[0].Value;
-                            param.Children.ChConn.ConnTypeHandler = ChildElment2.ChildNodes[1].Attributes[1].Value;
+                            param.Children.ChConn.UpParam = childElement.ChildNodes[1].Attributes[0].Value;
+                            param.Children.ChConn.ConnTypeHandler = childElement.ChildNodes[1].Attributes[1].Value;
                         }
                     }
                 }
