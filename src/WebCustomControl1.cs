@@ -252,7 +252,7 @@ namespace WebParameterListControl
             {
                 // An unflagged row gets an empty block of the checkbox's size, so the column keeps
                 // the same width in every row.
-                strTemp += "<DIV style=\"WIDTH: 100px" + ";HEIGHT: 20px\"></DIV>";
+                strTemp += "<DIV style=\"WIDTH: 100px;HEIGHT: 20px\"></DIV>";
             }
             strTemp += "</td>";
             strTemp += "</tr>";
@@ -438,7 +438,7 @@ namespace WebParameterListControl
         private string dealRef(string editID, string editType)
         {
             string strXML = "";
-            strXML += "<object classid=\"clsid:4FBF0EE6-29A7-4186-BFCA-A30B2C7C75FD\" id=\"" + editID + "\" width=\"" + 200 + "\" height=\"" + 20 + "\" style=\"FONT-SIZE: 9pt; COLOR: #000000; FONT-FAMILY: 宋体\">";
+            strXML += "<object classid=\"clsid:4FBF0EE6-29A7-4186-BFCA-A30B2C7C75FD\" id=\"" + editID + "\" width=\"200\" height=\"20\" style=\"FONT-SIZE: 9pt; COLOR: #000000; FONT-FAMILY: 宋体\">";
             strXML += "<param name=\"_ExtentX\" value=\"7408\">";
             strXML += "<param name=\"_ExtentY\" value=\"503\">";
             strXML += "<param name=\"Alignment\" value=\"0\">";
